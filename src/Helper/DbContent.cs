@@ -34,8 +34,7 @@ namespace Database.Helper
                 case EnumContentType.Figure:
                 case EnumContentType.ImageWithAudio:
                     result.Content = dbContent?.Image?.ImageHigh ?? dbContent?.Image?.ImageLow;
-                    // The text fallback here is fixed to "De" instead of defaultLanguage.
-                    result.AdditionalContent = DbLanguage.GetContent(dbContent.Content, language, "De");
+                    result.AdditionalContent = DbLanguage.GetContent(dbContent.Content, language, defaultLanguage);
                     break;
                 case EnumContentType.Movie:
                     // Video is dereferenced without a null check, so a movie row with no video
@@ -50,7 +49,7 @@ namespace Database.Helper
                 case EnumContentType.LocalizedImage:
                     var dbImage = DbImage.GetLocalizedImageItem(dbContent.LocalizedImage, language, defaultLanguage);
                     result.Content = dbImage?.Heigh;
-                    result.AdditionalContent = DbLanguage.GetContent(dbContent.Content, language, "De");
+                    result.AdditionalContent = DbLanguage.GetContent(dbContent.Content, language, defaultLanguage);
 					// Exported under the plain Figure type, so the localized form never appears in
 					// the package.
 					result.ContentType = EnumContentType.Figure;

@@ -1,0 +1,7 @@
+namespace Database.Enums
+{
+    public enum EnumLanguageContentType
+    {
+        Text
+    }
+}

@@ -1,0 +1,10 @@
+namespace Exchange.Export
+{
+    public class ExPoi
+    {
+        /// <summary>
+        /// Null means unset.
+        /// </summary>
+        public double? VisibilityRange { get; set; }
+    }
+}

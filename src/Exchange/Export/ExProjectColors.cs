@@ -1,0 +1,7 @@
+namespace Exchange.Export
+{
+    public class ExProjectColors
+    {
+        public string BackgroundColor { get; set; }
+    }
+}

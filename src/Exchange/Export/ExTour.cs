@@ -1,0 +1,7 @@
+namespace Exchange.Export
+{
+    public class ExTour
+    {
+        public int StartDirectionOfView { get; set; }
+    }
+}

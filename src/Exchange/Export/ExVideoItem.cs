@@ -1,0 +1,11 @@
+using Database.Enums;
+
+namespace Exchange.Export
+{
+    public class ExVideoItem
+    {
+        public string Link { get; set; }
+
+        public EnumVideoType VideoType { get; set; }
+    }
+}
