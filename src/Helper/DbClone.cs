@@ -213,24 +213,23 @@ namespace Database.Helper
                         #region Reference: BackgroundMusic
 
                     
-                    // Attach marks the existing audio as unchanged, so it is reused, not inserted.
-                    // Only the language rows added below become new rows, and they belong to the
-                    // clone.
+                    // The existing audio is looked up through the tracked context, so it is reused,
+                    // not inserted, and EF knows which texts it pointed at. Only the language rows
+                    // added below become new rows, and they belong to the clone.
                     if (source.BackgroundMusic != null)
                     {
-                        var newBgAudio = source.BackgroundMusic;
-                        db.TblAudios.Attach(newBgAudio);
+                        var newBgAudio = db.TblAudios.First(x => x.Id == source.BackgroundMusic.Id);
 
                         if (source.BackgroundMusic.Mp3Link != null)
                         {
-                            newBgAudio.Mp3Link.TblProject = sourceProject;
-                            db.TblLanguages.Add(newBgAudio.Mp3Link);
+                            source.BackgroundMusic.Mp3Link.TblProject = sourceProject;
+                            newBgAudio.Mp3Link = db.TblLanguages.Add(source.BackgroundMusic.Mp3Link);
                         }
 
                         if (source.BackgroundMusic.Mp3Tag != null)
                         {
-                            newBgAudio.Mp3Tag.TblProject = sourceProject;
-                            db.TblLanguages.Add(newBgAudio.Mp3Tag);
+                            source.BackgroundMusic.Mp3Tag.TblProject = sourceProject;
+                            newBgAudio.Mp3Tag = db.TblLanguages.Add(source.BackgroundMusic.Mp3Tag);
                         }
 
 
@@ -1006,37 +1005,37 @@ namespace Database.Helper
                                     newMeta.Content = AddLang(db, poi.Metadata.Content, newMeta.Content, sourceProject);
                                 }
 
-                                // Every language slot is read through .Id, so each localized image
-                                // or video entry is expected to be set when the container exists.
+                                // Each set language slot points at the same image or video; an
+                                // unset one stays unset.
                                 if (poi.Metadata.LocalizedImage != null)
                                 {
                                     newMeta.LocalizedImage = new TblLocalizedImage
                                     {
-                                        Ar =
+                                        Ar = poi.Metadata.LocalizedImage.Ar == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Ar.Id),
-                                        De =
+                                        De = poi.Metadata.LocalizedImage.De == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.De.Id),
-                                        En =
+                                        En = poi.Metadata.LocalizedImage.En == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.En.Id),
-                                        Es =
+                                        Es = poi.Metadata.LocalizedImage.Es == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Es.Id),
-                                        Fr =
+                                        Fr = poi.Metadata.LocalizedImage.Fr == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Fr.Id),
-                                        It =
+                                        It = poi.Metadata.LocalizedImage.It == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.It.Id),
-                                        Pt =
+                                        Pt = poi.Metadata.LocalizedImage.Pt == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Pt.Id),
-                                        Tr =
+                                        Tr = poi.Metadata.LocalizedImage.Tr == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Tr.Id),
-                                        Zh =
+                                        Zh = poi.Metadata.LocalizedImage.Zh == null ? null :
                                             db.TblImages.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedImage.Zh.Id)
                                     };
@@ -1046,31 +1045,31 @@ namespace Database.Helper
                                 {
                                     newMeta.LocalizedVideo = new TblLocalizedVideo
                                     {
-                                        Ar =
+                                        Ar = poi.Metadata.LocalizedVideo.Ar == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Ar.Id),
-                                        De =
+                                        De = poi.Metadata.LocalizedVideo.De == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.De.Id),
-                                        En =
+                                        En = poi.Metadata.LocalizedVideo.En == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.En.Id),
-                                        Es =
+                                        Es = poi.Metadata.LocalizedVideo.Es == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Es.Id),
-                                        Fr =
+                                        Fr = poi.Metadata.LocalizedVideo.Fr == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Fr.Id),
-                                        It =
+                                        It = poi.Metadata.LocalizedVideo.It == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.It.Id),
-                                        Pt =
+                                        Pt = poi.Metadata.LocalizedVideo.Pt == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Pt.Id),
-                                        Tr =
+                                        Tr = poi.Metadata.LocalizedVideo.Tr == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Tr.Id),
-                                        Zh =
+                                        Zh = poi.Metadata.LocalizedVideo.Zh == null ? null :
                                             db.TblVideos.FirstOrDefault(
                                                 x => x.Id == poi.Metadata.LocalizedVideo.Zh.Id)
                                     };

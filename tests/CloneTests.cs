@@ -1,0 +1,279 @@
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Linq;
+using Database.Enums;
+using Database.Helper;
+using Exchange.Enums;
+using Exchange.Export;
+using Xunit;
+
+namespace Database.Tests
+{
+    [Collection("Database")]
+    [Trait("Category", "Database")]
+    public class CloneTests
+    {
+        private static ExVector Point(double lat, double lon)
+        {
+            return new ExVector { Lat = lat, Lon = lon };
+        }
+
+        private static TblLanguage Text(TblProject project, string english)
+        {
+            return new TblLanguage { En = english, De = english + " (de)", TblProject = project, Description = "TEST", ContentType = EnumLanguageContentType.Text };
+        }
+
+        private static TblImage Image(string name)
+        {
+            return new TblImage { ImageHigh = name + "-high", ImageLow = name + "-low" };
+        }
+
+        private static int Master(string name)
+        {
+            using (var db = new TalvevoDb())
+            {
+                var master = db.TblProjectsMasters.Add(new TblProjectMaster { Name = name });
+                db.SaveChanges();
+                return master.Id;
+            }
+        }
+
+        /// <summary>
+        /// A project with every part that a clone copies or shares, saved in the steps that its
+        /// references allow.
+        /// </summary>
+        private static int SourceProject(int masterId)
+        {
+            using (var db = new TalvevoDb())
+            {
+                var master = db.TblProjectsMasters.Find(masterId);
+                var project = DatabaseFixture.Project(master, "Source");
+                project.LogoImage = Image("logo");
+                project.ZoomRectangle = new TblRectangle { LeftTop = Point(48, 8), RightBotton = Point(47, 9) };
+                project.FontFamily = new TblFontFamily { Name = "Sans" };
+                db.TblProjects.Add(project);
+                db.SaveChanges();
+
+                project.PlayerStaticsText = DbLanguage.GetDefaultStaticText(project);
+                project.PostCardSettings = DbLanguage.GetDefaultPostcard(project);
+                project.PostCardSettings.PostcardImage = Image("postcard");
+                project.LogoImageLink = Text(project, "logo link");
+                project.WelcomeHeaderText = Text(project, "welcome");
+                project.WelcomeDetailText = Text(project, "welcome detail");
+                project.TagOgTitle = Text(project, "og title");
+                project.TagOgDescription = Text(project, "og description");
+                project.BackgroundMusic = new TblAudio { Mp3Link = Text(project, "music.mp3"), Mp3Tag = Text(project, "music") };
+                project.WellcomeContent = new TblContent
+                {
+                    ContentType = EnumContentType.Figure,
+                    Content = Text(project, "welcome content"),
+                    Image = Image("welcome"),
+                    Audio = new TblAudio { Mp3LinkBackground = "welcome.mp3" },
+                    Video = new TblVideo { Link = "welcome.mp4" }
+                };
+                db.TblLinks.Add(new TblLink { TblProject = project, Title = Text(project, "link"), Link = Text(project, "https://example.org"), Image = Image("link") });
+                var level = db.TblLevel.Add(new TblLevel { TblProject = project, HeaderText = Text(project, "level"), Overlay = new TblOverlay { Title = "overlay" } });
+                var categories = Enumerable.Range(1, 2)
+                    .Select(i => db.TblCategories.Add(new TblCategory { TblProject = project, HeaderText = Text(project, "category " + i), DetailText = Text(project, "category detail " + i) }))
+                    .ToList();
+                var advertisement = db.TblAdvertisements.Add(new TblAdvertisement
+                {
+                    ProjectMaster = master,
+                    InternDescription = "advertisement",
+                    HeaderText = Text(project, "ad"),
+                    DetailText = Text(project, "ad detail"),
+                    LinkText = Text(project, "ad link"),
+                    Link = Text(project, "https://example.org/ad")
+                });
+                var video = db.TblVideo360Containers.Add(new TblVideo360Container { Title = "360" });
+                db.SaveChanges();
+
+                var tours = Enumerable.Range(1, 2).Select(i =>
+                {
+                    var tour = db.TblTours.Add(new TblTour
+                    {
+                        TblProject = project,
+                        Description = "tour " + i,
+                        TourData = new ExTour { StartDirectionOfView = 90 * i },
+                        Level = level,
+                        HeaderText = Text(project, "tour " + i),
+                        DetailText = Text(project, "tour detail " + i),
+                        OverviewImage = Image("tour " + i),
+                        TblVideo360Container = video,
+                        ZoomRectangle = new TblRectangle { LeftTop = Point(48, 8), RightBotton = Point(47, 9) },
+                        TourIconPosition = new TblCoordinates { Vector = Point(47.5, 8.5) }
+                    });
+                    foreach (var lat in new[] { 47.1, 47.2, 47.3 })
+                        tour.TblTourPoints.Add(new TblCoordinates { Vector = Point(lat, 8 + i) });
+                    tour.TblTourSyncPoints.Add(new TblTourSyncPoints { TimeId = 1, Latitude = 47.1, Longitude = 8 + i });
+                    tour.TblTourSyncPoints.Add(new TblTourSyncPoints { TimeId = 2, Latitude = 47.3, Longitude = 8 + i, Altitude = 400 });
+                    tour.TblCategories.Add(new TblTourCategory { TblCategory = categories[i - 1] });
+                    db.TblTourAdvertisements.Add(new TblTourAdvertisement { Tour = tour, Advertisement = advertisement, StartSecond = 1.5f, DurationInSeconds = 10 });
+                    return tour;
+                }).ToList();
+                db.SaveChanges();
+
+                for (var i = 1; i <= 2; i++)
+                {
+                    var poi = db.TblPois.Add(new TblPoi
+                    {
+                        TblProject = project,
+                        Description = "poi " + i,
+                        Poi = new ExPoi { VisibilityRange = 100 },
+                        Coordinates = Point(47.2, 8 + i),
+                        Level = level,
+                        HeaderText = Text(project, "poi " + i),
+                        DetailText = Text(project, "poi detail " + i),
+                        Metadata = new TblContent
+                        {
+                            ContentType = EnumContentType.LocalizedImage,
+                            Content = Text(project, "poi caption " + i),
+                            LocalizedImage = new TblLocalizedImage { De = Image("de " + i), En = Image("en " + i) }
+                        }
+                    });
+                    foreach (var category in categories.Skip(i - 1))
+                        poi.TblCategories.Add(new TblPoiCategory { TblCategory = category });
+                    poi.TblTours.Add(new TblTourPoi { TblTour = tours[0], PoiVisibilityRangeTour = 50 * i });
+                    if (i == 1)
+                        poi.TblJumpToTourActionSet = new TblJumpToTourActionSet { TblTour = tours[1], Millisecond = 2500, ZoomLevel = 3 };
+                }
+                db.SaveChanges();
+                return project.Id;
+            }
+        }
+
+        private static List<double> Route(TblTour tour)
+        {
+            return tour.TblTourPoints.Select(p => p.Vector.Lat).OrderBy(l => l).ToList();
+        }
+
+        [Fact]
+        public void CloneProject_CopiesTheProjectIntoTheMaster()
+        {
+            var sourceMaster = Master("Source master");
+            var destinationMaster = Master("Destination master");
+            var sourceId = SourceProject(sourceMaster);
+
+            DbClone.CloneProject(sourceId, destinationMaster, "Copy");
+
+            using (var db = new TalvevoDb())
+            {
+                var source = db.TblProjects.Single(p => p.Id == sourceId);
+                var copy = db.TblProjects.Single(p => p.ProjectMasterId == destinationMaster);
+                Assert.Equal("Copy", copy.Description);
+                Assert.False(copy.IsRelease);
+                Assert.Equal("Source", source.Description);
+
+                // Every text is copied once, as a row of the clone; the source keeps its own.
+                Assert.Equal(source.TblLanguages.Select(l => l.En).OrderBy(t => t), copy.TblLanguages.Select(l => l.En).OrderBy(t => t));
+                Assert.Empty(copy.TblLanguages.Select(l => l.Id).Intersect(source.TblLanguages.Select(l => l.Id)));
+                Assert.Equal("Cancel", DbLanguage.GetStaticTextPlayer(copy.PlayerStaticsText, "en", "de").GlobalMenuCancelItem);
+                Assert.Equal(copy.Id, copy.PostCardSettings.LinkWording.ProjectId);
+                Assert.Equal(copy.Id, copy.WellcomeContent.Content.ProjectId);
+                Assert.Equal(copy.Id, copy.WelcomeHeaderText.ProjectId);
+
+                // Own copies of the project's images and zoom rectangle.
+                Assert.NotEqual(source.LogoImage.Id, copy.LogoImage.Id);
+                Assert.Equal("logo-high", copy.LogoImage.ImageHigh);
+                Assert.NotEqual(source.ZoomRectangle.Id, copy.ZoomRectangle.Id);
+
+                // Shared rows.
+                Assert.Equal(source.FontFamily.Id, copy.FontFamily.Id);
+                Assert.Equal(source.BackgroundMusic.Id, copy.BackgroundMusic.Id);
+                Assert.Equal(copy.Id, copy.BackgroundMusic.Mp3Link.ProjectId);
+                Assert.NotEqual(source.WellcomeContent.Id, copy.WellcomeContent.Id);
+                Assert.Equal(source.WellcomeContent.Image.Id, copy.WellcomeContent.Image.Id);
+                Assert.Equal(source.WellcomeContent.Audio.Id, copy.WellcomeContent.Audio.Id);
+                Assert.Equal(source.WellcomeContent.Video.Id, copy.WellcomeContent.Video.Id);
+                Assert.NotEqual(source.PostCardSettings.Id, copy.PostCardSettings.Id);
+                Assert.Equal(source.PostCardSettings.PostcardImage.Id, copy.PostCardSettings.PostcardImage.Id);
+
+                Assert.Equal("https://example.org", copy.Links.Single().Link.En);
+                var level = copy.Levels.Single();
+                Assert.NotEqual(source.Levels.Single().Id, level.Id);
+                Assert.Equal(source.Levels.Single().OverlayId, level.OverlayId);
+                Assert.Equal(2, copy.Categories.Count);
+
+                var advertisement = db.TblAdvertisements.Single(a => a.ProjectMasterId == destinationMaster);
+                foreach (var tour in copy.Tours)
+                {
+                    var original = source.Tours.Single(t => t.Description == tour.Description);
+                    Assert.Same(level, tour.Level);
+                    Assert.Equal(original.TourData.StartDirectionOfView, tour.TourData.StartDirectionOfView);
+                    Assert.NotEqual(original.ZoomRectangle.Id, tour.ZoomRectangle.Id);
+                    Assert.Equal(Route(original), Route(tour));
+                    Assert.Equal(original.TblTourSyncPoints.Select(p => p.Altitude).OrderBy(a => a), tour.TblTourSyncPoints.Select(p => p.Altitude).OrderBy(a => a));
+                    Assert.NotEqual(original.TourIconPosition.Id, tour.TourIconPosition.Id);
+                    Assert.Equal(47.5, tour.TourIconPosition.Vector.Lat);
+                    Assert.Equal(original.TblVideo360Container.Id, tour.TblVideo360Container.Id);
+                    Assert.Equal(copy.Id, tour.TblCategories.Single().TblCategory.ProjectId);
+                    Assert.Same(advertisement, tour.TourAdvertisements.Single().Advertisement);
+                    Assert.Equal(10, tour.TourAdvertisements.Single().DurationInSeconds);
+                }
+
+                foreach (var poi in copy.Pois)
+                {
+                    var original = source.Pois.Single(p => p.Description == poi.Description);
+                    Assert.Same(level, poi.Level);
+                    Assert.NotEqual(original.Metadata.Id, poi.Metadata.Id);
+                    Assert.Equal(copy.Id, poi.Metadata.Content.ProjectId);
+                    Assert.NotEqual(original.Metadata.LocalizedImage.Id, poi.Metadata.LocalizedImage.Id);
+                    Assert.Equal(original.Metadata.LocalizedImage.De.Id, poi.Metadata.LocalizedImage.De.Id);
+                    Assert.Equal(original.Metadata.LocalizedImage.En.Id, poi.Metadata.LocalizedImage.En.Id);
+                    Assert.Null(poi.Metadata.LocalizedImage.Fr);
+                    Assert.Equal(original.TblCategories.Count, poi.TblCategories.Count);
+                    Assert.All(poi.TblCategories, c => Assert.Equal(copy.Id, c.TblCategory.ProjectId));
+                    var tourLink = poi.TblTours.Single();
+                    Assert.Equal(copy.Id, tourLink.TblTour.ProjectId);
+                    Assert.Equal(original.TblTours.Single().PoiVisibilityRangeTour, tourLink.PoiVisibilityRangeTour);
+                }
+                var jump = copy.Pois.Single(p => p.Description == "poi 1").TblJumpToTourActionSet;
+                Assert.Equal("tour 2", jump.TblTour.Description);
+                Assert.Equal(copy.Id, jump.TblTour.ProjectId);
+                Assert.Equal(2500, jump.Millisecond);
+
+                // The source keeps its own parts.
+                Assert.Equal(2, source.Tours.Count);
+                Assert.All(source.Tours, t => Assert.Equal(sourceMaster, t.TourAdvertisements.Single().Advertisement.ProjectMasterId));
+                Assert.Equal(sourceId, source.Pois.Single(p => p.Description == "poi 1").TblJumpToTourActionSet.TblTour.ProjectId);
+            }
+        }
+
+        [Fact]
+        public void CloneProject_IntoTheSameMasterKeepsTheAdvertisements()
+        {
+            var master = Master("Shared master");
+            var sourceId = SourceProject(master);
+
+            DbClone.CloneProject(sourceId, master);
+
+            using (var db = new TalvevoDb())
+            {
+                var advertisement = db.TblAdvertisements.Single(a => a.ProjectMasterId == master);
+                var copy = db.TblProjects.Single(p => p.ProjectMasterId == master && p.Id != sourceId);
+                Assert.Equal("Source", copy.Description);
+                Assert.All(copy.Tours, t => Assert.Same(advertisement, t.TourAdvertisements.Single().Advertisement));
+            }
+        }
+
+        [Fact]
+        public void TestCloneProject_ClonesProject54IntoMaster42()
+        {
+            using (var db = new TalvevoDb())
+            {
+                db.Database.ExecuteSqlCommand("INSERT INTO TblProjectMasters (Id, Name) VALUES (@p0, @p1)", 42, "Master 42");
+                var project = db.TblProjects.Add(DatabaseFixture.Project(new TblProjectMaster { Name = "Master of 54" }, "Project 54"));
+                db.SaveChanges();
+                db.Database.ExecuteSqlCommand("UPDATE TblProjects SET Id = @p0 WHERE Id = @p1", 54, project.Id);
+            }
+
+            DbClone.testCloneProject();
+
+            using (var db = new TalvevoDb())
+            {
+                var copy = db.TblProjects.Single(p => p.ProjectMasterId == 42);
+                Assert.StartsWith("Test Clone Project V2 Finished - ", copy.Description);
+            }
+        }
+    }
+}
