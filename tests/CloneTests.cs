@@ -275,5 +275,47 @@ namespace Database.Tests
                 Assert.StartsWith("Test Clone Project V2 Finished - ", copy.Description);
             }
         }
+
+        [Fact]
+        public void CloneTour_CopiesTheTourWithinItsProject()
+        {
+            var projectId = SourceProject(Master("Tour master"));
+            int tourId;
+            using (var db = new TalvevoDb())
+                tourId = db.TblTours.Single(t => t.ProjectId == projectId && t.Description == "tour 1").Id;
+
+            DbClone.CloneTour(tourId);
+
+            using (var db = new TalvevoDb())
+            {
+                var tours = db.TblTours.Where(t => t.ProjectId == projectId && t.Description == "tour 1").ToList();
+                var original = tours.Single(t => t.Id == tourId);
+                var copy = tours.Single(t => t.Id != tourId);
+                Assert.Same(original.Level, copy.Level);
+                Assert.Same(original.OverviewImage, copy.OverviewImage);
+                Assert.Equal(90, copy.TourData.StartDirectionOfView);
+                Assert.NotEqual(original.HeaderText.Id, copy.HeaderText.Id);
+                Assert.Equal("tour 1", copy.HeaderText.En);
+                Assert.Equal(projectId, copy.DetailText.ProjectId);
+                Assert.NotEqual(original.ZoomRectangle.Id, copy.ZoomRectangle.Id);
+                Assert.NotEqual(original.TourIconPosition.Id, copy.TourIconPosition.Id);
+                Assert.Equal(new List<double> { 47.1, 47.2, 47.3 }, Route(original));
+                Assert.Equal(Route(original), Route(copy));
+                Assert.Equal(2, original.TblTourSyncPoints.Count);
+                Assert.Equal(2, copy.TblTourSyncPoints.Count);
+                Assert.Same(original.TblCategories.Single().TblCategory, copy.TblCategories.Single().TblCategory);
+                Assert.Equal(
+                    original.TblPois.Select(p => (p.TblPoiId, p.PoiVisibilityRangeTour)).OrderBy(p => p.TblPoiId),
+                    copy.TblPois.Select(p => (p.TblPoiId, p.PoiVisibilityRangeTour)).OrderBy(p => p.TblPoiId));
+                Assert.Equal(2, copy.TblPois.Count);
+            }
+
+            int count;
+            using (var db = new TalvevoDb())
+                count = db.TblTours.Count();
+            DbClone.CloneTour(-1);
+            using (var db = new TalvevoDb())
+                Assert.Equal(count, db.TblTours.Count());
+        }
     }
 }

@@ -1297,7 +1297,6 @@ namespace Database.Helper
                         var newTourIconPos =
                             (from tc in db.TblCoordinates.AsNoTracking() where tc.Id == iconPos.Id select tc).First();
                         db.TblCoordinates.Add(newTourIconPos);
-                        newTourIconPos.TblTour = tour;
                         tour.TourIconPosition = newTourIconPos;
 
 
