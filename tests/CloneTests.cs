@@ -317,5 +317,47 @@ namespace Database.Tests
             using (var db = new TalvevoDb())
                 Assert.Equal(count, db.TblTours.Count());
         }
+
+        [Fact]
+        public void ClonePoi_CopiesThePoiWithinItsProject()
+        {
+            var projectId = SourceProject(Master("Poi master"));
+            int poiId;
+            using (var db = new TalvevoDb())
+                poiId = db.TblPois.Single(p => p.ProjectId == projectId && p.Description == "poi 1").Id;
+
+            DbClone.ClonePoi(poiId);
+
+            using (var db = new TalvevoDb())
+            {
+                var pois = db.TblPois.Where(p => p.ProjectId == projectId && p.Description == "poi 1").ToList();
+                var original = pois.Single(p => p.Id == poiId);
+                var copy = pois.Single(p => p.Id != poiId);
+                Assert.Same(original.Level, copy.Level);
+                Assert.Equal(8 + 1, copy.Coordinates.Lon);
+                Assert.Equal(100, copy.Poi.VisibilityRange);
+                Assert.NotEqual(original.HeaderText.Id, copy.HeaderText.Id);
+                Assert.Equal("poi detail 1", copy.DetailText.En);
+                Assert.Equal(projectId, copy.DetailText.ProjectId);
+                Assert.NotEqual(original.Metadata.Id, copy.Metadata.Id);
+                Assert.NotEqual(original.Metadata.Content.Id, copy.Metadata.Content.Id);
+                Assert.Equal("poi caption 1", copy.Metadata.Content.En);
+                Assert.Same(original.Metadata.LocalizedImage, copy.Metadata.LocalizedImage);
+                Assert.Equal(original.TblCategories.Select(c => c.TblCategoryId).OrderBy(c => c), copy.TblCategories.Select(c => c.TblCategoryId).OrderBy(c => c));
+                Assert.Equal(2, copy.TblCategories.Count);
+                Assert.Same(original.TblTours.Single().TblTour, copy.TblTours.Single().TblTour);
+                Assert.Equal(50, copy.TblTours.Single().PoiVisibilityRangeTour);
+                Assert.NotEqual(original.TblJumpToTourActionSet.Id, copy.TblJumpToTourActionSet.Id);
+                Assert.Same(original.TblJumpToTourActionSet.TblTour, copy.TblJumpToTourActionSet.TblTour);
+                Assert.Equal(2500, copy.TblJumpToTourActionSet.Millisecond);
+            }
+
+            int count;
+            using (var db = new TalvevoDb())
+                count = db.TblPois.Count();
+            DbClone.ClonePoi(-1);
+            using (var db = new TalvevoDb())
+                Assert.Equal(count, db.TblPois.Count());
+        }
     }
 }

@@ -1348,8 +1348,56 @@ namespace Database.Helper
         /// <summary>
         /// Klont einen Poi in die Datenbank in die er reingehört
         /// </summary>
-        public static void ClonePoi()
+        /// <param name="poiId"></param>
+        public static void ClonePoi(int poiId)
         {
+            // As in CloneTour, the POI is loaded with tracking and the rows to be copied are
+            // switched to Added. Everything else it points at (level, images, the metadata's media,
+            // categories, tours) is shared.
+            using (var db = new TalvevoDb())
+            {
+                var poi =
+                    db.TblPois.Include(x => x.HeaderText)
+                        .Include(x => x.DetailText)
+                        .Include(x => x.Metadata.Content)
+                        .Include(x => x.TblJumpToTourActionSet)
+                        .Include(x => x.TblCategories)
+                        .Include(x => x.TblTours)
+                        .FirstOrDefault(c => c.Id == poiId);
+
+                if (poi != null)
+                {
+                    db.Entry(poi).State = EntityState.Added;
+
+                    // The texts become new rows of the same project.
+                    if (poi.HeaderText != null)
+                        db.Entry(poi.HeaderText).State = EntityState.Added;
+                    if (poi.DetailText != null)
+                        db.Entry(poi.DetailText).State = EntityState.Added;
+
+                    // The metadata row and its text are copied; its media stay shared.
+                    if (poi.Metadata != null)
+                    {
+                        db.Entry(poi.Metadata).State = EntityState.Added;
+                        if (poi.Metadata.Content != null)
+                            db.Entry(poi.Metadata.Content).State = EntityState.Added;
+                    }
+
+                    // A new action set that jumps to the same tour.
+                    if (poi.TblJumpToTourActionSet != null)
+                        db.Entry(poi.TblJumpToTourActionSet).State = EntityState.Added;
+
+                    // The link rows are copied and point at the copy, and at the same categories
+                    // and tours.
+                    foreach (var x in poi.TblCategories.ToList())
+                        db.Entry(x).State = EntityState.Added;
+
+                    foreach (var x in poi.TblTours.ToList())
+                        db.Entry(x).State = EntityState.Added;
+
+                    db.SaveChanges();
+                }
+            }
         }
     }
 }
