@@ -153,11 +153,16 @@ namespace Database.Tests
             var sourceMaster = Master("Source master");
             var destinationMaster = Master("Destination master");
             var sourceId = SourceProject(sourceMaster);
+            int coordinates;
+            using (var db = new TalvevoDb())
+                coordinates = db.TblCoordinates.Count();
 
             DbClone.CloneProject(sourceId, destinationMaster, "Copy");
 
             using (var db = new TalvevoDb())
             {
+                // Each copied tour adds its three route points and its icon position, once.
+                Assert.Equal(coordinates + 2 * 4, db.TblCoordinates.Count());
                 var source = db.TblProjects.Single(p => p.Id == sourceId);
                 var copy = db.TblProjects.Single(p => p.ProjectMasterId == destinationMaster);
                 Assert.Equal("Copy", copy.Description);

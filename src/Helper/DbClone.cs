@@ -777,12 +777,11 @@ namespace Database.Helper
 
                             
                             var sourceCoordinates = sourceTour.TourIconPosition;
-                            // The untracked coordinate row is added again as a new row that points
-                            // at the copied tour.
+                            // The untracked coordinate row is added again as a new row that the
+                            // copied tour points at. It is not one of the tour's route points.
                             if (sourceCoordinates != null)
                             {
                                 db.TblCoordinates.Add(sourceCoordinates);
-                                sourceCoordinates.TblTour = tour;
                                 tour.TourIconPosition = sourceCoordinates;
                             }
 
@@ -875,20 +874,20 @@ namespace Database.Helper
 
                             Log.LogInfo($"Tour {tour.Description}: Tourpunkte werden für Bulkinsert vorbereitet...");
                             // The points are read, materialized and then projected in memory into
-                            // new objects that carry only the vector. The original rows and Ids
-                            // are not reused.
+                            // new objects that carry only the vector and the new tour's key. The
+                            // original rows and Ids are not reused.
                             var tourpoints =
                                 db.TblCoordinates.AsNoTracking().Where(tpp => tpp.TblTour.Id == oldTourId).ToList().Select(s => new TblCoordinates()
                             {
                                 Vector = s.Vector,
-                                TblTour = tour
+                                TourId = tour.Id
                             }).ToList();
 
                             
 
-                            tour.TblTourPoints = new List<TblCoordinates>(tourpoints);
                             // BulkInsert writes the points directly, outside the change tracker,
-                            // which avoids one insert statement per route point.
+                            // which avoids one insert statement per route point. They are not
+                            // put in tour.TblTourPoints, or the save would insert them again.
                             db.BulkInsert(tourpoints);
 
                             db.SaveChanges();
