@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Database.Enums;
 using Database.Helper;
 using Exchange.Enums;
@@ -258,6 +260,33 @@ namespace Database.Tests
                 var copy = db.TblProjects.Single(p => p.ProjectMasterId == master && p.Id != sourceId);
                 Assert.Equal("Source", copy.Description);
                 Assert.All(copy.Tours, t => Assert.Same(advertisement, t.TourAdvertisements.Single().Advertisement));
+            }
+        }
+
+        [Fact]
+        public void CloneProject_TwoRunsAtOnceEachCopyTheWholeProject()
+        {
+            var sourceMaster = Master("Concurrent source master");
+            var sources = new[] { SourceProject(sourceMaster), SourceProject(sourceMaster) };
+            var masters = new[] { Master("Concurrent copy 1"), Master("Concurrent copy 2") };
+            var start = new Barrier(masters.Length);
+
+            Task.WaitAll(masters.Select((master, i) => Task.Factory.StartNew(() =>
+            {
+                start.SignalAndWait();
+                DbClone.CloneProject(sources[i], master);
+            }, TaskCreationOptions.LongRunning)).ToArray());
+
+            using (var db = new TalvevoDb())
+            {
+                foreach (var master in masters)
+                {
+                    var copy = db.TblProjects.Single(p => p.ProjectMasterId == master);
+                    var level = copy.Levels.Single();
+                    Assert.All(copy.Tours, t => Assert.Same(level, t.Level));
+                    Assert.All(copy.Pois, p => Assert.Same(level, p.Level));
+                    Assert.All(copy.Pois, p => Assert.Equal(copy.Id, p.TblTours.Single().TblTour.ProjectId));
+                }
             }
         }
 

@@ -16,13 +16,14 @@ namespace Database.Helper
         /// <summary>
         /// Maps each source row Id to the entity instance that becomes its clone. Later steps use
         /// these maps to point tours, POIs and link rows at the copied levels, categories, ads and
-        /// tours instead of the originals. The maps are static and shared by every caller.
+        /// tours instead of the originals. Each thread has its own maps, so a clone running on
+        /// another thread at the same time neither resets nor fills them.
         /// </summary>
-        private static Dictionary<int, TblCategory> lstCategories;
-        private static Dictionary<int, TblLevel> lstLevels;
-        private static Dictionary<int, TblAdvertisement> lstAds;
-        private static Dictionary<int, TblTour> lstTours;
-        private static Dictionary<int, TblPoi> lstPois;
+        [ThreadStatic] private static Dictionary<int, TblCategory> lstCategories;
+        [ThreadStatic] private static Dictionary<int, TblLevel> lstLevels;
+        [ThreadStatic] private static Dictionary<int, TblAdvertisement> lstAds;
+        [ThreadStatic] private static Dictionary<int, TblTour> lstTours;
+        [ThreadStatic] private static Dictionary<int, TblPoi> lstPois;
 
         /// <summary>
         /// Only declared here; the clone methods never fill or read it.
