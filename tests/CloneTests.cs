@@ -247,6 +247,33 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void CloneProject_LeavesUnsetTextsUnset()
+        {
+            var master = Master("Unset texts master");
+            var sourceId = SourceProject(master);
+            using (var db = new TalvevoDb())
+            {
+                var source = db.TblProjects.Include(p => p.PostCardSettings.LinkWording)
+                    .Include(p => p.PlayerStaticsText.LinkedProjectsButtonTitle)
+                    .Single(p => p.Id == sourceId);
+                source.PostCardSettings.LinkWording = null;
+                source.PlayerStaticsText.LinkedProjectsButtonTitle = null;
+                db.SaveChanges();
+            }
+
+            DbClone.CloneProject(sourceId, master);
+
+            using (var db = new TalvevoDb())
+            {
+                var copy = db.TblProjects.Single(p => p.ProjectMasterId == master && p.Id != sourceId);
+                Assert.Null(copy.PostCardSettings.LinkWording);
+                Assert.Equal(copy.Id, copy.PostCardSettings.FailMessage.ProjectId);
+                Assert.Null(copy.PlayerStaticsText.LinkedProjectsButtonTitle);
+                Assert.Equal("Cancel", DbLanguage.GetStaticTextPlayer(copy.PlayerStaticsText, "en", "de").GlobalMenuCancelItem);
+            }
+        }
+
+        [Fact]
         public void CloneProject_IntoTheSameMasterKeepsTheAdvertisements()
         {
             var master = Master("Shared master");
@@ -264,18 +291,18 @@ namespace Database.Tests
         }
 
         [Fact]
-        public void CloneProject_TwoRunsAtOnceEachCopyTheWholeProject()
+        public async Task CloneProject_TwoRunsAtOnceEachCopyTheWholeProject()
         {
             var sourceMaster = Master("Concurrent source master");
             var sources = new[] { SourceProject(sourceMaster), SourceProject(sourceMaster) };
             var masters = new[] { Master("Concurrent copy 1"), Master("Concurrent copy 2") };
             var start = new Barrier(masters.Length);
 
-            Task.WaitAll(masters.Select((master, i) => Task.Factory.StartNew(() =>
+            await Task.WhenAll(masters.Select((master, i) => Task.Factory.StartNew(() =>
             {
                 start.SignalAndWait();
                 DbClone.CloneProject(sources[i], master);
-            }, TaskCreationOptions.LongRunning)).ToArray());
+            }, TaskCreationOptions.LongRunning)));
 
             using (var db = new TalvevoDb())
             {
@@ -342,6 +369,24 @@ namespace Database.Tests
                     original.TblPois.Select(p => (p.TblPoiId, p.PoiVisibilityRangeTour)).OrderBy(p => p.TblPoiId),
                     copy.TblPois.Select(p => (p.TblPoiId, p.PoiVisibilityRangeTour)).OrderBy(p => p.TblPoiId));
                 Assert.Equal(2, copy.TblPois.Count);
+            }
+
+            // A tour without header and detail text is copied without them.
+            using (var db = new TalvevoDb())
+            {
+                var tour = db.TblTours.Include(t => t.HeaderText).Include(t => t.DetailText)
+                    .Single(t => t.ProjectId == projectId && t.Description == "tour 2");
+                tour.HeaderText = null;
+                tour.DetailText = null;
+                db.SaveChanges();
+                tourId = tour.Id;
+            }
+            DbClone.CloneTour(tourId);
+            using (var db = new TalvevoDb())
+            {
+                var tours = db.TblTours.Where(t => t.ProjectId == projectId && t.Description == "tour 2").ToList();
+                Assert.Equal(2, tours.Count);
+                Assert.All(tours, t => Assert.Null(t.DetailText));
             }
 
             int count;

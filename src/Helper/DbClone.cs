@@ -319,51 +319,84 @@ namespace Database.Helper
                         var newPC = new TblPostcard();
                         db.TblPostcards.Add(newPC);
                         {
-                            // Every postcard text is dereferenced directly, so each of these
-                            // references is expected to be set on the source postcard.
-                            db.TblLanguages.Add(pc.FailMessage);
-                            pc.FailMessage.TblProject = sourceProject;
-                            newPC.FailMessage = pc.FailMessage;
+                            // Each postcard text that is set becomes a new language row of the
+                            // clone; an unset one stays unset.
+                            if (pc.FailMessage != null)
+                            {
+                                db.TblLanguages.Add(pc.FailMessage);
+                                pc.FailMessage.TblProject = sourceProject;
+                                newPC.FailMessage = pc.FailMessage;
+                            }
 
-                            db.TblLanguages.Add(pc.SuccessMessage);
-                            pc.SuccessMessage.TblProject = sourceProject;
-                            newPC.SuccessMessage = pc.SuccessMessage;
+                            if (pc.SuccessMessage != null)
+                            {
+                                db.TblLanguages.Add(pc.SuccessMessage);
+                                pc.SuccessMessage.TblProject = sourceProject;
+                                newPC.SuccessMessage = pc.SuccessMessage;
+                            }
 
-                            db.TblLanguages.Add(pc.SendDisplayname);
-                            pc.SendDisplayname.TblProject = sourceProject;
-                            newPC.SendDisplayname = pc.SendDisplayname;
+                            if (pc.SendDisplayname != null)
+                            {
+                                db.TblLanguages.Add(pc.SendDisplayname);
+                                pc.SendDisplayname.TblProject = sourceProject;
+                                newPC.SendDisplayname = pc.SendDisplayname;
+                            }
 
-                            db.TblLanguages.Add(pc.ValMessageRequired);
-                            pc.ValMessageRequired.TblProject = sourceProject;
-                            newPC.ValMessageRequired = pc.ValMessageRequired;
+                            if (pc.ValMessageRequired != null)
+                            {
+                                db.TblLanguages.Add(pc.ValMessageRequired);
+                                pc.ValMessageRequired.TblProject = sourceProject;
+                                newPC.ValMessageRequired = pc.ValMessageRequired;
+                            }
 
-                            db.TblLanguages.Add(pc.ValToMailRequired);
-                            pc.ValToMailRequired.TblProject = sourceProject;
-                            newPC.ValToMailRequired = pc.ValToMailRequired;
+                            if (pc.ValToMailRequired != null)
+                            {
+                                db.TblLanguages.Add(pc.ValToMailRequired);
+                                pc.ValToMailRequired.TblProject = sourceProject;
+                                newPC.ValToMailRequired = pc.ValToMailRequired;
+                            }
 
-                            db.TblLanguages.Add(pc.ValFromMailRequired);
-                            pc.ValFromMailRequired.TblProject = sourceProject;
-                            newPC.ValFromMailRequired = pc.ValFromMailRequired;
+                            if (pc.ValFromMailRequired != null)
+                            {
+                                db.TblLanguages.Add(pc.ValFromMailRequired);
+                                pc.ValFromMailRequired.TblProject = sourceProject;
+                                newPC.ValFromMailRequired = pc.ValFromMailRequired;
+                            }
 
-                            db.TblLanguages.Add(pc.TitleDisplayname);
-                            pc.TitleDisplayname.TblProject = sourceProject;
-                            newPC.TitleDisplayname = pc.TitleDisplayname;
+                            if (pc.TitleDisplayname != null)
+                            {
+                                db.TblLanguages.Add(pc.TitleDisplayname);
+                                pc.TitleDisplayname.TblProject = sourceProject;
+                                newPC.TitleDisplayname = pc.TitleDisplayname;
+                            }
 
-                            db.TblLanguages.Add(pc.MessageDisplayname);
-                            pc.MessageDisplayname.TblProject = sourceProject;
-                            newPC.MessageDisplayname = pc.MessageDisplayname;
+                            if (pc.MessageDisplayname != null)
+                            {
+                                db.TblLanguages.Add(pc.MessageDisplayname);
+                                pc.MessageDisplayname.TblProject = sourceProject;
+                                newPC.MessageDisplayname = pc.MessageDisplayname;
+                            }
 
-                            db.TblLanguages.Add(pc.ToMailDisplayname);
-                            pc.ToMailDisplayname.TblProject = sourceProject;
-                            newPC.ToMailDisplayname = pc.ToMailDisplayname;
+                            if (pc.ToMailDisplayname != null)
+                            {
+                                db.TblLanguages.Add(pc.ToMailDisplayname);
+                                pc.ToMailDisplayname.TblProject = sourceProject;
+                                newPC.ToMailDisplayname = pc.ToMailDisplayname;
+                            }
 
-                            db.TblLanguages.Add(pc.FromMailDisplayname);
-                            pc.FromMailDisplayname.TblProject = sourceProject;
-                            newPC.FromMailDisplayname = pc.FromMailDisplayname;
+                            if (pc.FromMailDisplayname != null)
+                            {
+                                db.TblLanguages.Add(pc.FromMailDisplayname);
+                                pc.FromMailDisplayname.TblProject = sourceProject;
+                                newPC.FromMailDisplayname = pc.FromMailDisplayname;
+                            }
 
-                            db.TblLanguages.Add(pc.LinkWording);
-                            pc.LinkWording.TblProject = sourceProject;
-                            newPC.LinkWording = pc.LinkWording;
+                            if (pc.LinkWording != null)
+                            {
+                                db.TblLanguages.Add(pc.LinkWording);
+                                pc.LinkWording.TblProject = sourceProject;
+                                newPC.LinkWording = pc.LinkWording;
+                            }
 
                             if (pc.PostcardImage != null)
                                 newPC.PostcardImage = db.TblImages.FirstOrDefault(x => x.Id == pc.PostcardImage.Id);
@@ -1208,10 +1241,13 @@ namespace Database.Helper
 
         /// <summary>
         /// Adds the untracked source text as a new language row owned by the given project and
-        /// returns it. The target argument is overwritten and has no effect on the result.
+        /// returns it; an unset source text stays unset. The target argument is overwritten and
+        /// has no effect on the result.
         /// </summary>
         private static TblLanguage AddLang(TalvevoDb db, TblLanguage source, TblLanguage target, TblProject project)
         {
+            if (source == null)
+                return null;
             db.TblLanguages.Add(source);
             source.TblProject = project;
             target = source;
@@ -1253,18 +1289,23 @@ namespace Database.Helper
                     tour.TblProject = source;
 
                     //Language kopieren mit Trick state geändert und Source angehängt, s.o.
-                    db.Entry(tour.DetailText).State = EntityState.Added;
-                    tour.DetailText.TblProject = source;
+                    if (tour.DetailText != null)
+                    {
+                        db.Entry(tour.DetailText).State = EntityState.Added;
+                        tour.DetailText.TblProject = source;
+                    }
 
                     //Language kopieren mit Stateänderung
-                    db.Entry(tour.HeaderText).State = EntityState.Added;
+                    if (tour.HeaderText != null)
+                        db.Entry(tour.HeaderText).State = EntityState.Added;
                     // tourIconPositionId is assigned but never read afterwards.
                     var tourIconPositionId = -1;
                     if (tour.TourIconPosition != null)
                     {
                         tourIconPositionId = tour.TourIconPosition.Id;
                     }
-                    tour.HeaderText.TblProject = source;
+                    if (tour.HeaderText != null)
+                        tour.HeaderText.TblProject = source;
                     //ZoomRectangle würde das selbe Problem haben, also auch wiederum neu anlegen
                     if (tour.ZoomRectangle != null)
                         db.Entry(tour.ZoomRectangle).State = EntityState.Added;
