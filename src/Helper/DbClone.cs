@@ -1111,13 +1111,16 @@ namespace Database.Helper
                             }
 
                             // A jump action is recreated only when its target tour was copied, so
-                            // the POI jumps into the copied tour and not the original.
+                            // the POI jumps into the copied tour and not the original. Otherwise the
+                            // copy shares the source's action, looked up through the tracked context,
+                            // so the untracked action and its tour are not inserted again.
                             if (poi.TblJumpToTourActionSet?.TblTour != null)
                             {
 
                                 if (!lstTours.ContainsKey(poi.TblJumpToTourActionSet.TblTour.Id))
                                 {
                                     Log.LogWarning($"Poi {poi.Description}: Jump To Tour ACtion konnte nicht zugewiesen werden, da Tour nicht in der Liste enthalten");
+                                    newPoi.TblJumpToTourActionSet = db.TblJumpToTourActionSet.Find(poi.TblJumpToTourActionSet.Id);
                                 }
                                 else
                                 {
