@@ -319,84 +319,19 @@ namespace Database.Helper
                         var newPC = new TblPostcard();
                         db.TblPostcards.Add(newPC);
                         {
-                            // Each postcard text that is set becomes a new language row of the
-                            // clone; an unset one stays unset.
-                            if (pc.FailMessage != null)
-                            {
-                                db.TblLanguages.Add(pc.FailMessage);
-                                pc.FailMessage.TblProject = sourceProject;
-                                newPC.FailMessage = pc.FailMessage;
-                            }
-
-                            if (pc.SuccessMessage != null)
-                            {
-                                db.TblLanguages.Add(pc.SuccessMessage);
-                                pc.SuccessMessage.TblProject = sourceProject;
-                                newPC.SuccessMessage = pc.SuccessMessage;
-                            }
-
-                            if (pc.SendDisplayname != null)
-                            {
-                                db.TblLanguages.Add(pc.SendDisplayname);
-                                pc.SendDisplayname.TblProject = sourceProject;
-                                newPC.SendDisplayname = pc.SendDisplayname;
-                            }
-
-                            if (pc.ValMessageRequired != null)
-                            {
-                                db.TblLanguages.Add(pc.ValMessageRequired);
-                                pc.ValMessageRequired.TblProject = sourceProject;
-                                newPC.ValMessageRequired = pc.ValMessageRequired;
-                            }
-
-                            if (pc.ValToMailRequired != null)
-                            {
-                                db.TblLanguages.Add(pc.ValToMailRequired);
-                                pc.ValToMailRequired.TblProject = sourceProject;
-                                newPC.ValToMailRequired = pc.ValToMailRequired;
-                            }
-
-                            if (pc.ValFromMailRequired != null)
-                            {
-                                db.TblLanguages.Add(pc.ValFromMailRequired);
-                                pc.ValFromMailRequired.TblProject = sourceProject;
-                                newPC.ValFromMailRequired = pc.ValFromMailRequired;
-                            }
-
-                            if (pc.TitleDisplayname != null)
-                            {
-                                db.TblLanguages.Add(pc.TitleDisplayname);
-                                pc.TitleDisplayname.TblProject = sourceProject;
-                                newPC.TitleDisplayname = pc.TitleDisplayname;
-                            }
-
-                            if (pc.MessageDisplayname != null)
-                            {
-                                db.TblLanguages.Add(pc.MessageDisplayname);
-                                pc.MessageDisplayname.TblProject = sourceProject;
-                                newPC.MessageDisplayname = pc.MessageDisplayname;
-                            }
-
-                            if (pc.ToMailDisplayname != null)
-                            {
-                                db.TblLanguages.Add(pc.ToMailDisplayname);
-                                pc.ToMailDisplayname.TblProject = sourceProject;
-                                newPC.ToMailDisplayname = pc.ToMailDisplayname;
-                            }
-
-                            if (pc.FromMailDisplayname != null)
-                            {
-                                db.TblLanguages.Add(pc.FromMailDisplayname);
-                                pc.FromMailDisplayname.TblProject = sourceProject;
-                                newPC.FromMailDisplayname = pc.FromMailDisplayname;
-                            }
-
-                            if (pc.LinkWording != null)
-                            {
-                                db.TblLanguages.Add(pc.LinkWording);
-                                pc.LinkWording.TblProject = sourceProject;
-                                newPC.LinkWording = pc.LinkWording;
-                            }
+                            // Each postcard text passes through AddLang: a set one becomes a new
+                            // language row of the clone, an unset one stays unset.
+                            newPC.FailMessage = AddLang(db, pc.FailMessage, newPC.FailMessage, sourceProject);
+                            newPC.SuccessMessage = AddLang(db, pc.SuccessMessage, newPC.SuccessMessage, sourceProject);
+                            newPC.SendDisplayname = AddLang(db, pc.SendDisplayname, newPC.SendDisplayname, sourceProject);
+                            newPC.ValMessageRequired = AddLang(db, pc.ValMessageRequired, newPC.ValMessageRequired, sourceProject);
+                            newPC.ValToMailRequired = AddLang(db, pc.ValToMailRequired, newPC.ValToMailRequired, sourceProject);
+                            newPC.ValFromMailRequired = AddLang(db, pc.ValFromMailRequired, newPC.ValFromMailRequired, sourceProject);
+                            newPC.TitleDisplayname = AddLang(db, pc.TitleDisplayname, newPC.TitleDisplayname, sourceProject);
+                            newPC.MessageDisplayname = AddLang(db, pc.MessageDisplayname, newPC.MessageDisplayname, sourceProject);
+                            newPC.ToMailDisplayname = AddLang(db, pc.ToMailDisplayname, newPC.ToMailDisplayname, sourceProject);
+                            newPC.FromMailDisplayname = AddLang(db, pc.FromMailDisplayname, newPC.FromMailDisplayname, sourceProject);
+                            newPC.LinkWording = AddLang(db, pc.LinkWording, newPC.LinkWording, sourceProject);
 
                             if (pc.PostcardImage != null)
                                 newPC.PostcardImage = db.TblImages.FirstOrDefault(x => x.Id == pc.PostcardImage.Id);
