@@ -1220,7 +1220,7 @@ namespace Database.Helper
                     var oldTourId = tour.Id;
                     //finde projekt des source projects
                     var sourceId = tour.TblProject.Id;
-                    var source = db.TblProjects.First(cppp => cppp.Id == sourceId);
+                    var source = db.TblProjects.First(x => x.Id == sourceId);
 
                     // Für insert muss der context geändert werden. Wir löschen den Entity-Status
                     db.Entry(tour).State = EntityState.Added;
@@ -1269,7 +1269,7 @@ namespace Database.Helper
                     // untracked copy of it is added as a new row.
                     var iconPos =
                         db.TblTours.Include("TourIconPosition")
-                            .First(ttt => ttt.Id == oldTourId)
+                            .First(x => x.Id == oldTourId)
                             .TourIconPosition;
                     if (iconPos != null)
                     {
