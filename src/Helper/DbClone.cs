@@ -1236,12 +1236,6 @@ namespace Database.Helper
                     //Language kopieren mit Stateänderung
                     if (tour.HeaderText != null)
                         db.Entry(tour.HeaderText).State = EntityState.Added;
-                    // tourIconPositionId is assigned but never read afterwards.
-                    var tourIconPositionId = -1;
-                    if (tour.TourIconPosition != null)
-                    {
-                        tourIconPositionId = tour.TourIconPosition.Id;
-                    }
                     if (tour.HeaderText != null)
                         tour.HeaderText.TblProject = source;
                     //ZoomRectangle würde das selbe Problem haben, also auch wiederum neu anlegen
