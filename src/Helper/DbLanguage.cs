@@ -139,7 +139,7 @@ namespace Database.Helper
             // Every entry carries Description "PLAYER_TEXT" and ContentType Text, which tag these
             // records as player texts. New entries should keep both so they are grouped with the
             // rest.
-            var ret = new TblPlayerStaticText
+            return new TblPlayerStaticText
             {
                 LikeLinkQuickinfo = new TblLanguage
                 {
@@ -749,8 +749,6 @@ namespace Database.Helper
                     Description = "PLAYER_TEXT"
                 },
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -763,7 +761,7 @@ namespace Database.Helper
         {
             // Each text here must have a matching mapping in DbPostcard.GetPlayerPostcard, or it
             // is stored but never sent to the player.
-            TblPostcard ret = new TblPostcard
+            return new TblPostcard
             {
                 FromMailDisplayname = new TblLanguage
                 {
@@ -854,8 +852,6 @@ namespace Database.Helper
                     Description = "POSTCARD_TEXT"
                 },
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -930,7 +926,7 @@ namespace Database.Helper
         /// </summary>
         public static string GetContent(TblLanguage content, string language)
         {
-            var ret = language.ToLower() switch
+            return language.ToLower() switch
             {
                 "de" => content.De,
                 "en" => content.En,
@@ -943,8 +939,6 @@ namespace Database.Helper
                 "pt" => content.Pt,
                 _ => throw new NotSupportedException()
             };
-
-            return ret;
         }
     }
 }

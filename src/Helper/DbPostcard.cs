@@ -18,7 +18,7 @@ namespace Database.Helper
         {
             if (card == null) { return null; }
 
-            var ret = new ExPostcard
+            return new ExPostcard
             {
                 PostcardImage = DbImage.GetImageLinks(card.PostcardImage),
                 SuccessMessage = DbLanguage.GetContent(card.SuccessMessage, language, defaultLanguage),
@@ -33,8 +33,6 @@ namespace Database.Helper
                 ValToMailRequired = DbLanguage.GetContent(card.ValToMailRequired, language, defaultLanguage),
                 LinkWording = DbLanguage.GetContent(card.LinkWording, language, defaultLanguage)
             };
-
-            return ret;
         }
 
     }
