@@ -206,8 +206,7 @@ namespace Database.Helper
                     // shares the existing row instead of getting a copy.
                     if (source.FontFamily != null)
                     {
-                        var fontFamily = db.TblFontFamilies.FirstOrDefault(x => x.Id == source.FontFamily.Id);
-                        sourceProject.FontFamily = fontFamily;
+                        sourceProject.FontFamily = db.TblFontFamilies.FirstOrDefault(x => x.Id == source.FontFamily.Id);
                     }
 
                         #endregion
@@ -260,20 +259,17 @@ namespace Database.Helper
 
                         if (source.WellcomeContent.Audio != null)
                         {
-                            var wcAudio = db.TblAudios.FirstOrDefault(x => x.Id == source.WellcomeContent.Audio.Id);
-                            newWC.Audio = wcAudio;
+                            newWC.Audio = db.TblAudios.FirstOrDefault(x => x.Id == source.WellcomeContent.Audio.Id);
                         }
 
                         if (source.WellcomeContent.Video != null)
                         {
-                            var wcVideo = db.TblVideos.FirstOrDefault(x => x.Id == source.WellcomeContent.Video.Id);
-                            newWC.Video = wcVideo;
+                            newWC.Video = db.TblVideos.FirstOrDefault(x => x.Id == source.WellcomeContent.Video.Id);
                         }
 
                         if (source.WellcomeContent.Image != null)
                         {
-                            var wcImage = db.TblImages.FirstOrDefault(x => x.Id == source.WellcomeContent.Image.Id);
-                            newWC.Image = wcImage;
+                            newWC.Image = db.TblImages.FirstOrDefault(x => x.Id == source.WellcomeContent.Image.Id);
                         }
 
                         if (source.WellcomeContent.Content != null)
